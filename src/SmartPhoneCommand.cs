@@ -55,7 +55,7 @@ namespace SmartPhoneCommand
 
     public class ResourcesDisplayNameAttribute : DisplayNameAttribute
     {
-        public ResourcesDisplayNameAttribute(string displayName) : base(displayName)
+        public ResourcesDisplayNameAttribute(string resourceKey) : base(resourceKey)
         {
 
         }
